@@ -12,6 +12,13 @@ namespace RLEViewer {
 
         private System.IntPtr _MaskBuffer;
 
+        internal RLEBitmap(System.Drawing.Bitmap image, System.Drawing.Bitmap mask, System.IntPtr bitmapBuffer, System.IntPtr maskBuffer) {
+            this._Bitmap = image;
+            this._Mask = mask;
+            this._BitmapBuffer = bitmapBuffer;
+            this._MaskBuffer = maskBuffer;
+        }
+
         /// <summary>
         /// Bitmaps are disposed before their buffers are freed, so no bitmap still points at
         /// released memory.

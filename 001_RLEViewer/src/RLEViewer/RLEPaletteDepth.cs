@@ -1,0 +1,6 @@
+namespace RLEViewer {
+    public enum RLEPaletteDepth {
+        Use16Bit,
+        Use32Bit
+    }
+}

@@ -1,0 +1,6 @@
+namespace RLEViewer {
+    public enum RLEType {
+        PalettedRLE,
+        TrueColorRLE
+    }
+}
