@@ -119,6 +119,13 @@ namespace RLEViewer {
             return new RLEBitmap(image, mask, imageBuffer, maskBuffer);
         }
 
+        /// <summary>
+        /// With transparency on, pixels of alpha 0 are written as skips.
+        /// </summary>
+        private static bool IsSkipped(int color, RLEExportOptions options) {
+            return options.UseTransparency && (color >> 24) == 0;
+        }
+
         public static void WriteRLE(System.Drawing.Bitmap image, System.Drawing.Bitmap mask, string file, RLEExportOptions options) {
             if (image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format8bppIndexed && image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format32bppArgb) {
                 throw new System.ArgumentException("Image must be 8bpp indexed or 32bpp ARGB.");
@@ -153,11 +160,11 @@ namespace RLEViewer {
                 int x = 0;
                 while (x < width) {
                     int skip = 0;
-                    while (skip < 255 && x + skip < width && options.UseTransparency && (colors[y * width + x + skip] >> 24) == 0) {
+                    while (skip < 255 && x + skip < width && RLEInterface.IsSkipped(colors[y * width + x + skip], options)) {
                         skip++;
                     }
                     int count = 0;
-                    while (count < 255 && x + skip + count < width && !(options.UseTransparency && (colors[y * width + x + skip + count] >> 24) == 0)) {
+                    while (count < 255 && x + skip + count < width && !RLEInterface.IsSkipped(colors[y * width + x + skip + count], options)) {
                         count++;
                     }
                     lines.WriteByte((byte)skip);
