@@ -305,7 +305,8 @@ namespace RLEViewer
 
             try
             {
-                _Mask = ConvertTo8BppGrayscale((Bitmap)Image.FromFile(file));
+                using (Bitmap source = (Bitmap)Image.FromFile(file))
+                    _Mask = ConvertTo8BppGrayscale(source);
                 // The size check uses the displayed image, and is rejected when nothing is loaded,
                 // so a mask never exists without a matching picture.
                 Bitmap image = VisibleImage;
