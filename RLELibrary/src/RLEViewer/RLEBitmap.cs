@@ -24,15 +24,11 @@ namespace RLEViewer {
         /// released memory.
         /// </summary>
         private unsafe void ReleaseResources() {
-            System.IDisposable maskDisposable;
-            System.IDisposable bitmapDisposable;
-            bitmapDisposable = this._Bitmap;
-            if (bitmapDisposable != null) {
-                bitmapDisposable.Dispose();
+            if (this._Bitmap != null) {
+                this._Bitmap.Dispose();
             }
-            maskDisposable = this._Mask;
-            if (maskDisposable != null) {
-                maskDisposable.Dispose();
+            if (this._Mask != null) {
+                this._Mask.Dispose();
             }
             NativeMethods.FreeBuffer(this._BitmapBuffer.ToPointer());
             NativeMethods.FreeBuffer(this._MaskBuffer.ToPointer());
