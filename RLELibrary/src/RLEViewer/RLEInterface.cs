@@ -16,7 +16,7 @@ namespace RLEViewer {
 
         public static unsafe RLEBitmap ReadRLE(string file) {
             byte[] data = System.IO.File.ReadAllBytes(file);
-            if (data.Length < HeaderSize || data[0] != (byte)'R' || data[1] != (byte)'L') {
+            if (data.Length < HeaderSize || data[0] != 'R' || data[1] != 'L') {
                 throw new System.IO.InvalidDataException("Not a RLE file.");
             }
             int length = System.BitConverter.ToInt32(data, 2);
@@ -32,7 +32,7 @@ namespace RLEViewer {
             bool hasMask = (flags & FlagMask) != 0;
             int entrySize = ((flags & Flag16BitPalette) != 0) ? 2 : 4;
             long lineData = HeaderSize + (long)paletteCount * entrySize + (long)height * 4;
-            if (length < 0 || (long)data.Length < HeaderSize + (long)length || lineData > HeaderSize + (long)length) {
+            if (length < 0 || data.Length < HeaderSize + (long)length || lineData > HeaderSize + (long)length) {
                 throw new System.IO.InvalidDataException("RLE file is cut short.");
             }
 
