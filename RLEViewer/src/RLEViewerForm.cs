@@ -486,7 +486,7 @@ namespace RLEViewer
         {
             Bitmap result = new Bitmap(image.Width, image.Height, PixelFormat.Format8bppIndexed);
             BitmapData bitmapData = result.LockBits(new Rectangle(0, 0, result.Width, result.Height), ImageLockMode.WriteOnly, result.PixelFormat);
-            byte* p1 = (byte*)(void*)bitmapData.Scan0.ToPointer();
+            byte* pixels = (byte*)bitmapData.Scan0.ToPointer();
             Color pixel;
 
             for (int y = 0; y < result.Height; y++)
@@ -497,7 +497,7 @@ namespace RLEViewer
                     // Each mask byte is a weighted luminance of the source pixel; the three
                     // weights sum to 1.0, so the result stays within 0..255. For example, pure red
                     // (255,0,0) gives 76 and white gives 255.
-                    p1[y * bitmapData.Stride + x] = (byte)(pixel.R * 0.3 + pixel.G * 0.59 + pixel.B * 0.11);
+                    pixels[y * bitmapData.Stride + x] = (byte)(pixel.R * 0.3 + pixel.G * 0.59 + pixel.B * 0.11);
                 }
             }
 
@@ -506,13 +506,13 @@ namespace RLEViewer
             // A new 8bpp bitmap's palette is not a grey ramp, so entry i is set to grey level i.
             // This makes every stored byte display as the grey it encodes. Palette returns a copy,
             // so it must be assigned back afterwards.
-            ColorPalette p = result.Palette;
+            ColorPalette palette = result.Palette;
             for (int i = 0; i < 256; i++)
             {
-                ref Color c = ref p.Entries[i];
+                ref Color c = ref palette.Entries[i];
                 c = Color.FromArgb(255, i, i, i);
             }
-            result.Palette = p;
+            result.Palette = palette;
 
             return result;
         }
@@ -531,8 +531,8 @@ namespace RLEViewer
             BitmapData maskBitmapData = mask.LockBits(new Rectangle(0, 0, mask.Width, mask.Height), ImageLockMode.ReadOnly, mask.PixelFormat);
             int imageStride = imageBitmapData.Stride;
             int maskStride = maskBitmapData.Stride;
-            byte* p1 = (byte*)imageBitmapData.Scan0.ToPointer();
-            byte* p2 = (byte*)maskBitmapData.Scan0.ToPointer();
+            byte* imagePixels = (byte*)imageBitmapData.Scan0.ToPointer();
+            byte* maskPixels = (byte*)maskBitmapData.Scan0.ToPointer();
             int maskValue;
 
             for (int y = 0; y < result.Height; y++)
@@ -542,21 +542,21 @@ namespace RLEViewer
                     // The mask is read as one byte per pixel. This matches masks produced by
                     // ConvertTo8BppGrayscale; the same-size check above covers only width and
                     // height.
-                    maskValue = p2[y * maskStride + x];
+                    maskValue = maskPixels[y * maskStride + x];
                     // Pixels with mask 0 are skipped, which leaves them exactly as they were.
                     if (maskValue > 0)
                     {
                         // "blend" colors
-                        Color pixel = Color.FromArgb(p1[y * imageStride + x * 4 + 2], p1[y * imageStride + x * 4 + 1], p1[y * imageStride + x * 4 + 0]);
+                        Color pixel = Color.FromArgb(imagePixels[y * imageStride + x * 4 + 2], imagePixels[y * imageStride + x * 4 + 1], imagePixels[y * imageStride + x * 4 + 0]);
                         // The team colour supplies hue and saturation and the original pixel keeps
                         // its brightness, so shading survives the recolour.
                         Color newColor = HSVtoRGB(teamColour.GetHue(), teamColour.GetSaturation(), pixel.GetBrightness());
                         // Linear blend weighted by the mask value: 0 keeps the pixel and 255
                         // replaces it fully. For example, mask 128 with R 200 and team R 0 gives
                         // (127*200 + 128*0) / 255 = 99.
-                        p1[y * imageStride + x * 4 + 2] = (byte)(((255 - maskValue) * pixel.R + maskValue * newColor.R) / 255);
-                        p1[y * imageStride + x * 4 + 1] = (byte)(((255 - maskValue) * pixel.G + maskValue * newColor.G) / 255);
-                        p1[y * imageStride + x * 4 + 0] = (byte)(((255 - maskValue) * pixel.B + maskValue * newColor.B) / 255);
+                        imagePixels[y * imageStride + x * 4 + 2] = (byte)(((255 - maskValue) * pixel.R + maskValue * newColor.R) / 255);
+                        imagePixels[y * imageStride + x * 4 + 1] = (byte)(((255 - maskValue) * pixel.G + maskValue * newColor.G) / 255);
+                        imagePixels[y * imageStride + x * 4 + 0] = (byte)(((255 - maskValue) * pixel.B + maskValue * newColor.B) / 255);
                     }
                 }
             }
@@ -573,7 +573,7 @@ namespace RLEViewer
         {
             // h is in degrees from 0 to 360, which gives six 60-degree sectors. The % 6 maps 360
             // back to sector 0. For example, h=90 gives sector 1 with f=0.5.
-            int h_i = (int)Math.Floor(h / 60.0f % 6);
+            int sector = (int)Math.Floor(h / 60.0f % 6);
             // f is the fractional position within the sector, in the range 0 to 1, and drives the
             // rising term t and the falling term q.
             float f = h / 60.0f - (float)Math.Floor(h / 60.0f);
@@ -581,7 +581,7 @@ namespace RLEViewer
             float q = v * (1.0f - f * s);
             float t = v * (1.0f - (1.0f - f) * s);
 
-            switch (h_i)
+            switch (sector)
             {
                 case 0:
                     return Color.FromArgb((int)(v * 255.0f), (int)(t * 255.0f), (int)(p * 255.0f));
